@@ -1,0 +1,68 @@
+using System.Globalization;
+using System.Threading;
+
+
+namespace Tallenex.Pelvodor.Mui.Utils {
+	
+	public class Culture {
+
+
+		public static void ResetCurrentCultureToOriginal() {
+			
+			// The thread is never started; a new Thread reports the default culture rather than
+			// whatever was assigned to the current thread.
+			var exampleMethodThread = new Thread(EmptyAsyncMethod);
+			
+			Thread.CurrentThread.CurrentCulture   = exampleMethodThread.CurrentCulture;
+			Thread.CurrentThread.CurrentUICulture = exampleMethodThread.CurrentUICulture;
+			
+		}
+		
+		
+		public static void SetEnglishDecimalNumberFormat() {
+			
+			// Clone gives a writable copy, because the original culture object can be read-only
+			// and setting NumberFormat on it would throw.
+			var culture = GetOriginalCulture().Clone() as CultureInfo;
+			var format  = new NumberFormatInfo();
+
+			format.CurrencyDecimalSeparator = ".";
+			format.CurrencyGroupSeparator   = ",";
+			format.NumberDecimalSeparator   = ".";
+			format.NumberGroupSeparator     = ",";
+			format.PercentDecimalSeparator  = ".";
+			format.PercentGroupSeparator    = ",";
+
+			culture.NumberFormat = format;
+
+			// Only the formatting culture changes; CurrentUICulture and the interface language
+			// stay as they are.
+			Thread.CurrentThread.CurrentCulture = culture;
+
+		}
+		
+		
+		public static CultureInfo GetOriginalCulture() {
+			
+			var exampleMethodThread = new Thread(EmptyAsyncMethod);
+			
+			return exampleMethodThread.CurrentCulture;
+			
+		}
+		
+		
+		public static CultureInfo GetOriginalUICulture() {
+			
+			var exampleMethodThread = new Thread(EmptyAsyncMethod);
+			
+			return exampleMethodThread.CurrentUICulture;
+			
+		}
+		
+		
+		// This member is used only to create a Thread object.  
+		// The new thread will have the original user's culture.
+		private static void EmptyAsyncMethod() { }
+
+	}
+}
