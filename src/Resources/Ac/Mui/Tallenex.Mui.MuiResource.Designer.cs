@@ -33,7 +33,7 @@ namespace Tallenex.Pelvodor.Mui.Resources.Ac.Mui
             {
                 if (object.ReferenceEquals(resourceMan, null))
                 {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Ac.Pelvodor.Mui.Resources.Ac.Mui.Ac.Mui.MuiResource", typeof(Ac_Mui_MuiResource).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Tallenex.Pelvodor.Mui.MuiResource", typeof(Ac_Mui_MuiResource).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;
