@@ -42,10 +42,9 @@ namespace Tallenex.Pelvodor.Mui
 			if (_resourceManager == null)
 				TryInitResourceManager(resourceName + ".MuiResource", assembly);
 
-			// Both attributes must be present on the assembly, otherwise the cast result is null
-			// and reading it throws.
-			string assemblyProductName = ((AssemblyTitleAttribute)Attribute.GetCustomAttribute(assembly, typeof(AssemblyTitleAttribute))).Title;
-			string assemblyTitleName = ((AssemblyProductAttribute)Attribute.GetCustomAttribute(assembly, typeof(AssemblyProductAttribute))).Product;
+			// A missing attribute gives a null prefix, whose names simply are not found.
+			string assemblyProductName = ((AssemblyTitleAttribute)Attribute.GetCustomAttribute(assembly, typeof(AssemblyTitleAttribute)))?.Title;
+			string assemblyTitleName = ((AssemblyProductAttribute)Attribute.GetCustomAttribute(assembly, typeof(AssemblyProductAttribute)))?.Product;
 
 			// Each prefix is tried with three layouts before moving to the next prefix.
 			string[] prefixNames = new[] { assemblyProjectName, assemblyProductName, assemblyTitleName };

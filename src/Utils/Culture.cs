@@ -24,7 +24,7 @@ namespace Tallenex.Pelvodor.Mui.Utils {
 			// Clone gives a writable copy, because the original culture object can be read-only
 			// and setting NumberFormat on it would throw.
 			var culture = GetOriginalCulture().Clone() as CultureInfo;
-			var format  = new NumberFormatInfo();
+			var format  = (NumberFormatInfo)culture.NumberFormat.Clone();
 
 			format.CurrencyDecimalSeparator = ".";
 			format.CurrencyGroupSeparator   = ",";

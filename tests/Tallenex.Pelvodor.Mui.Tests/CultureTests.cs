@@ -19,6 +19,7 @@ namespace Tallenex.Pelvodor.Mui.Tests
 				Utils.Culture.SetEnglishDecimalNumberFormat();
 
 				Assert.Equal("1,234.5", 1234.5.ToString("N1"));
+				Assert.Equal("-1,234.50 €", (-1234.5).ToString("C"));
 				Assert.Equal("de-DE", thread.CurrentUICulture.Name);
 			}
 			finally
