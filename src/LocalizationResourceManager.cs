@@ -43,11 +43,11 @@ namespace Tallenex.Pelvodor.Mui
 				TryInitResourceManager(resourceName + ".MuiResource", assembly);
 
 			// A missing attribute gives a null prefix, whose names simply are not found.
-			string assemblyProductName = ((AssemblyTitleAttribute)Attribute.GetCustomAttribute(assembly, typeof(AssemblyTitleAttribute)))?.Title;
-			string assemblyTitleName = ((AssemblyProductAttribute)Attribute.GetCustomAttribute(assembly, typeof(AssemblyProductAttribute)))?.Product;
+			string assemblyTitleName = ((AssemblyTitleAttribute)Attribute.GetCustomAttribute(assembly, typeof(AssemblyTitleAttribute)))?.Title;
+			string assemblyProductName = ((AssemblyProductAttribute)Attribute.GetCustomAttribute(assembly, typeof(AssemblyProductAttribute)))?.Product;
 
 			// Each prefix is tried with three layouts before moving to the next prefix.
-			string[] prefixNames = new[] { assemblyProjectName, assemblyProductName, assemblyTitleName };
+			string[] prefixNames = new[] { assemblyProjectName, assemblyTitleName, assemblyProductName };
 
 			foreach (string prefixName in prefixNames)
 			{
