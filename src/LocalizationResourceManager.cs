@@ -122,8 +122,7 @@ namespace Tallenex.Pelvodor.Mui
 		public Bitmap GetMuiImage(string name)
 		{
 			// Throws if the resource exists but is not a Bitmap; a missing name gives null.
-			Bitmap str = (Bitmap)_resourceManager.GetObject(name, _culture);
-			return str;
+			return (Bitmap)_resourceManager.GetObject(name, _culture);
 		}
 	}
 	public class AcMuiHack

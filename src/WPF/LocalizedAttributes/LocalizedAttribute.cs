@@ -24,7 +24,7 @@ namespace Tallenex.Pelvodor.Mui.WPF.LocalizedAttributes
             {
                 // A missing translation gives the default value, or the "$(key)" marker when no
                 // default is set.
-                return Localization.GetString(this.DescriptionValue as string, _defaultValue);
+                return Localization.GetString(this.DescriptionValue, _defaultValue);
             }
         }
     }
@@ -45,7 +45,7 @@ namespace Tallenex.Pelvodor.Mui.WPF.LocalizedAttributes
             {
                 // Resolved the same way as LocalizedAttribute, through Localization.GetString with
                 // the stored default.
-                return Localization.GetString(this.DescriptionValue as string, _defaultValue);
+                return Localization.GetString(this.DescriptionValue, _defaultValue);
             }
         }
     }
