@@ -11,10 +11,10 @@ namespace Tallenex.Pelvodor.Mui.Utils {
 			
 			// The thread is never started; a new Thread reports the default culture rather than
 			// whatever was assigned to the current thread.
-			var exampleMethodThread = new Thread(EmptyAsyncMethod);
+			var unstartedThread = new Thread(EmptyThreadMethod);
 			
-			Thread.CurrentThread.CurrentCulture   = exampleMethodThread.CurrentCulture;
-			Thread.CurrentThread.CurrentUICulture = exampleMethodThread.CurrentUICulture;
+			Thread.CurrentThread.CurrentCulture   = unstartedThread.CurrentCulture;
+			Thread.CurrentThread.CurrentUICulture = unstartedThread.CurrentUICulture;
 			
 		}
 		
@@ -44,25 +44,25 @@ namespace Tallenex.Pelvodor.Mui.Utils {
 		
 		public static CultureInfo GetOriginalCulture() {
 			
-			var exampleMethodThread = new Thread(EmptyAsyncMethod);
+			var unstartedThread = new Thread(EmptyThreadMethod);
 			
-			return exampleMethodThread.CurrentCulture;
+			return unstartedThread.CurrentCulture;
 			
 		}
 		
 		
 		public static CultureInfo GetOriginalUICulture() {
 			
-			var exampleMethodThread = new Thread(EmptyAsyncMethod);
+			var unstartedThread = new Thread(EmptyThreadMethod);
 			
-			return exampleMethodThread.CurrentUICulture;
+			return unstartedThread.CurrentUICulture;
 			
 		}
 		
 		
 		// This member is used only to create a Thread object.  
 		// The new thread will have the original user's culture.
-		private static void EmptyAsyncMethod() { }
+		private static void EmptyThreadMethod() { }
 
 	}
 }
